@@ -8,7 +8,7 @@ public class LoopButtons : MonoBehaviour {
 	public AudioClip chosedClip;
 	Variables varBase;
 
-	public int loopNumber;
+	public int loopNumber = -1;
 	GameObject[] loopsStore;
 	int numberOfChildren;
 

@@ -22,7 +22,7 @@ public class DrumTests : Scene {
 
 	[Fact]
 	public void StoppingDrumsKeepsTheFlagWhileLoopsPlay() {
-		loops.GetComponent<LoopButtons>().PressChooseSound(clips[1], 1);
+		Press(loops, 1);
 		Press(drums, 1);
 		Press(drums, 1);
 		Assert.False(drums.audio.isPlaying);

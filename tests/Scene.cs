@@ -17,12 +17,12 @@ public abstract class Scene : IDisposable {
 		loops = Player<LoopButtons>("LOOPS");
 		drums = Player<LoopButtons2>("DRUMS");
 		for (int i = 0; i < clips.Length; i++) {
-			Add("Loop" + i, loops).AddComponent<UISprite>();
-			GameObject drum = Add("Drum" + i, drums);
-			drum.AddComponent<UISprite>();
-			ChooseSound2 button = drum.AddComponent<ChooseSound2>();
-			button.audioClip = clips[i];
-			button.codeNumber = i;
+			ChooseSound loop = Button<ChooseSound>(loops, i);
+			loop.audioClip = clips[i];
+			loop.codeNumber = i;
+			ChooseSound2 drum = Button<ChooseSound2>(drums, i);
+			drum.audioClip = clips[i];
+			drum.codeNumber = i;
 		}
 		engine = Add("Engine");
 		engine.AddComponent<Animation>();
@@ -45,6 +45,12 @@ public abstract class Scene : IDisposable {
 		player.AddComponent<AudioSource>();
 		player.AddComponent<T>();
 		return player;
+	}
+
+	T Button<T>(GameObject player, int code) where T : Component, new() {
+		GameObject button = Add("Button" + code, player);
+		button.AddComponent<UISprite>();
+		return button.AddComponent<T>();
 	}
 
 	protected static void Press(GameObject player, int button, bool pressed = true) {
