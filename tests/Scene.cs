@@ -10,12 +10,11 @@ using Xunit;
 // The objects a scene holds: LOOPS and DRUMS, three buttons each (code = child index), and the SoundEngine.
 public abstract class Scene : IDisposable {
 	readonly List<GameObject> objects = new List<GameObject>();
-	protected readonly GameObject loops, drums, engine;
+	protected readonly GameObject engine;
 	protected readonly AudioClip[] clips = { new AudioClip(), new AudioClip(), new AudioClip() };
 
 	protected Scene() {
-		loops = Player<LoopButtons>("LOOPS");
-		drums = Player<LoopButtons2>("DRUMS");
+		GameObject loops = Player<LoopButtons>("LOOPS"), drums = Player<LoopButtons2>("DRUMS");
 		for (int i = 0; i < clips.Length; i++) {
 			ChooseSound loop = Button<ChooseSound>(loops, i);
 			loop.audioClip = clips[i];
