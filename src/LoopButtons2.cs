@@ -70,7 +70,7 @@ public class LoopButtons2 : MonoBehaviour {
 			{
 				loopsStore[i].GetComponent<UISprite>().spriteName = "action2";
 				audio.Stop();
-				// Clears the shared flag only when the backing loop is also silent.
+				// Clears the shared flag only when LOOPS is also silent.
 				if (!GameObject.Find("LOOPS").audio.isPlaying) {
 					SoundEngine.musicIsPlaying = false;
 				}
